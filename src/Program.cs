@@ -1,0 +1,21 @@
+namespace VelvoBex
+{
+    using System;
+    using System.Windows.Forms;
+
+    internal static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+
+        [STAThread]
+        private static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // LWClient is the main form; the application ends when it closes.
+            Application.Run(new LWClient());
+        }
+    }
+}
