@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 
 using BRATEVEL.BTD200_Common;
-using BPDUtil;
+using IXRALIOUtil;
 
 namespace VelvoBex
 {
@@ -34,6 +34,8 @@ namespace VelvoBex
 
         public LWClient()
         {
+            // The form's first Resize can come from InitializeComponent, and it reaches flashProc.
+            flashProc = new FlashProc(this);
             InitializeComponent();
             Init();
         }
@@ -113,7 +115,6 @@ namespace VelvoBex
             // Setup.
             AdminDisable();
             SetClientControls();
-            flashProc = new FlashProc(this);
             warningTest = false;
             alertTest = false;
             SetLabels();

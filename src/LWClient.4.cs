@@ -1,6 +1,3 @@
-using IXRALIOBratevelInterface;
-using IXRALIOStringAndObjectFunctions;
-using IXRALIOTime;
 using IXRALIOUtil;
 using Microsoft.Win32;
 using System;
@@ -861,7 +858,8 @@ namespace VelvoBex
                 TextBoxCategories = 0xfffd,
                 MessageBoxOptions = GenericLogFile.OptionFlags.None,
                 MessageBoxCategories = 0xe,
-                AutoNewFilePeriodSeconds = 60 * 60 * 24
+                AutoNewFilePeriodSeconds = 60 * 60 * 24,
+                FolderPath = swDebugLogFolderPath
             };
             swDebugLogFile.SetOutputTextBox(SoftwareDebugTextBox);            
             // The text box keeps only the last 100 lines.

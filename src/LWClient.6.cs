@@ -9,7 +9,7 @@ namespace VelvoBex
     using System.Runtime;
     using System.Data.SQLite;
     using BRATEVEL.BTD200_Common;
-    using BPDUtil;
+    using IXRALIOUtil;
     using System.Globalization;
     using System.Drawing.Drawing2D;
     using System.Security.Cryptography.X509Certificates;
@@ -183,22 +183,8 @@ namespace VelvoBex
 
         #endregion
 
-        #region MemberVars
-
-        private bool statusLampsToggle;
-
-        public Boolean adminEnabled;
-        private Boolean programChange;
-        private Boolean tooManyClients;
-        private GenericLogFile swDebugLogFile;
-        private bool nextModuleInfoReplyPending;
-        private int nextModuleInfoToGet;
-
-        #endregion
-
         #region Properties
 
-        private LWServer lWServer;
         /// <summary>
         /// The setter cannot hold true while no device is connected. Any true value then becomes
         /// false, and the check box always mirrors the stored value.
@@ -247,24 +233,7 @@ namespace VelvoBex
         }
         #endregion
 
-        #region Controls
-
-        private FlashProc flashProc;
-        private PictureBox FlashMapPictureBox;
-
-        private Label BTDTimeSyncLabel;
-        private CheckBox OverrideAlertCheckBox;
-        private CheckBox OverrideWarningCheckBox;
-        private CheckBox OverrideServerStatesCheckBox;
-        private CheckBox AllowConnectCheckBox;
-        private bool _AlertActive;
-        private bool _WarningActive;
-
-        #endregion
-
         #region Message Handling
-
-        private Dictionary<string, CommandDef> commandTable;
 
         public delegate bool CmdHandler(string[] splitStrings);
 
@@ -986,10 +955,6 @@ namespace VelvoBex
             this.BTDTimeSyncLabel.Visible = false;
             systemStatus.timeStatus = 0;
         }
-
-
-        private bool _btdConnected;
-        private bool nextModuleInfoToGetPending;
 
         /// <summary>
         /// Setting false forces mode 10, clears both alarms and records that module info must be

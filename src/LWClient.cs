@@ -1,4 +1,3 @@
-using LW;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO.Ports;
@@ -7,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 
-using IXRALIOLibrary;
 using System.Collections;
 
 
@@ -19,10 +17,9 @@ namespace VelvoBex
     public partial class LWClient : Form
     {
         /// <summary>
-        /// The strings object is created with the form, so it exists before any other field
-        /// initializer or constructor code runs.
+        /// The strings object is created in Init, once the debug log that it writes to exists.
         /// </summary>
-        LanguageStrings languageStrings = new LanguageStrings();
+        LanguageStrings languageStrings = null;
 
 
 #pragma warning disable CS0414
@@ -35,9 +32,6 @@ namespace VelvoBex
         private string saveFilePath = null;
         private bool statusLampsToggle = false;
 #pragma warning restore CS0414
-        private BTDInfoStruct btdConfiguration = new BTDInfoStruct();
-        private ClientInfoStruct clientConfiguration = new ClientInfoStruct();
-        private StatusInfoStruct systemStatus = new StatusInfoStruct();
 
         /// <summary>
         /// This is public and mutable, so anything holding a reference to the form can change the
