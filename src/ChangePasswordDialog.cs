@@ -69,7 +69,7 @@ namespace VelvoBex
         private string Generate_Hash ( string typedPass )
         {
             byte[] typed = Encoding.ASCII.GetBytes(typedPass);
-            byte[] salt = Encoding.ASCII.GetBytes("SALT_PLACEHOLDER");
+            byte[] salt = Encoding.ASCII.GetBytes("btd200");
 
             byte[] temp = new byte[typed.Length + salt.Length];
             byte[] newHash = null;
