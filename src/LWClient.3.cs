@@ -73,7 +73,7 @@ namespace VelvoBex
                 if ((DateTime.Now.TimeOfDay.TotalMinutes >= btdConfiguration.relayInactiveStartTime.TimeOfDay.TotalMinutes) ||
                     (DateTime.Now.TimeOfDay.TotalMinutes <= btdConfiguration.relayInactiveStopTime.TimeOfDay.TotalMinutes))
                 {
-                    return true;
+                    return false;
                 }
             }
 
@@ -83,10 +83,10 @@ namespace VelvoBex
                 if ((DateTime.Now.TimeOfDay.TotalMinutes >= btdConfiguration.relayInactiveStartTime.TimeOfDay.TotalMinutes) &&
                     (DateTime.Now.TimeOfDay.TotalMinutes <= btdConfiguration.relayInactiveStopTime.TimeOfDay.TotalMinutes))
                 {
-                    return true;
+                    return false;
                 }
             }
-            return false;
+            return true;
         }
 
         void PlaySound(int index)
@@ -733,7 +733,7 @@ namespace VelvoBex
                     else
                     {
                         Mapping mapping = new Mapping();
-                        string mapString = mapping.MapString(btdConfiguration.latitude, btdConfiguration.longitude, btdConfiguration.dRange, clientConfiguration.language == LanguageChinese, mappingType, zoomIncrement);
+                        string mapString = mapping.MapString(btdConfiguration.latitude, btdConfiguration.longitude, btdConfiguration.dRange / 100, clientConfiguration.language == LanguageChinese, mappingType, zoomIncrement);
 
                         try
                         {
