@@ -62,7 +62,8 @@ namespace VelvoBex.Tests
             if (!keepConfiguration)
                 File.Delete(Path.Combine(ConfigFolder, "clientConfig.xml"));
             File.Delete(Path.Combine(ConfigFolder, "offlineMap.png"));
-            File.WriteAllText(IniPath, "[LWServer]\nStartupDelayms=0\nUDPPollTimems=100\nWaitAfterUDPWaitErrorms=300\n" + ini);
+            const string fast = "StartupDelayms=0\nUDPPollTimems=100\nWaitAfterUDPWaitErrorms=300\n";
+            File.WriteAllText(IniPath, ini.Contains("[LWServer]") ? ini.Replace("[LWServer]\n", "[LWServer]\n" + fast) : "[LWServer]\n" + fast + ini);
             Client = new LWClient();
             Client.Show();
             Pump(100);
