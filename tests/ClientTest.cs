@@ -31,6 +31,13 @@ namespace VelvoBex.Tests
         protected Func<Form, bool> OnDialog = f => false;
         readonly System.Windows.Forms.Timer dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
 
+        static ClientTest()
+        {
+            // The map service is reached through a proxy on this machine that isn't there, so the
+            // map falls back as it does without a network, and no test looks up an outside host.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9");
+        }
+
         protected ClientTest()
         {
             dialogTimer.Tick += (s, e) => AnswerDialogs();
