@@ -864,7 +864,7 @@ namespace VelvoBex
             swDebugLogFile.SetOutputTextBox(SoftwareDebugTextBox);            
             // The text box keeps only the last 100 lines.
             swDebugLogFile.TextBoxMaxLines = 100;
-            ExportSwDebugLogToFileButton.Enabled = false;
+            ExportSwDebugLogToFileButton.Enabled = swDebugLogFile.FileOptions.HasFlag(GenericLogFile.OptionFlags.Enabled);
             //
         }
 
