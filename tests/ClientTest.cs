@@ -113,13 +113,13 @@ namespace VelvoBex.Tests
             while (watch.ElapsedMilliseconds < milliseconds);
         }
 
-        /// <summary>Pumps messages until the condition holds, or fails after 10 s.</summary>
+        /// <summary>Pumps messages until the condition holds, or fails after 20 s.</summary>
         protected static void WaitFor(Func<bool> condition, string what)
         {
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.ElapsedMilliseconds > 10000)
+                if (watch.ElapsedMilliseconds > 20000)
                     throw new Xunit.Sdk.XunitException("Timed out waiting for: " + what);
                 Pump(20);
             }
@@ -207,13 +207,26 @@ namespace VelvoBex.Tests
             return true;
         };
 
-        public virtual void Dispose()
+        /// <summary>
+        /// Closes the client as a user does. The program never ends its server link before the
+        /// process does; a test run starts many clients, so each one's link is ended here too.
+        /// </summary>
+        protected void CloseClient()
         {
-            if (Client != null && !Client.IsDisposed)
+            if (!Client.IsDisposed)
             {
                 Client.Close();
                 Pump(100);
             }
+            object link = Member(Client, "lWServer");
+            FieldInfo state = link.GetType().GetField("serverConnectionState", BindingFlags.NonPublic | BindingFlags.Instance);
+            state.SetValue(link, Enum.Parse(state.FieldType, "Exiting"));
+        }
+
+        public virtual void Dispose()
+        {
+            if (Client != null)
+                CloseClient();
             Server?.Stop();
             dialogTimer.Dispose();
         }

@@ -256,7 +256,7 @@ namespace VelvoBex.Tests
         {
             StartClient("[Mapping]\nZoomIncrement=7\nMappingType=moon\n");
             Assert.Equal((3, "terrain"), (Field<int>("zoomIncrement"), Field<string>("mappingType")));
-            Client.Close();
+            CloseClient();
 
             StartClient("[Mapping]\nZoomIncrement=-9\nMappingType=hybrid\n");
             Assert.Equal((-3, "hybrid"), (Field<int>("zoomIncrement"), Field<string>("mappingType")));
