@@ -93,6 +93,7 @@ namespace IXRALIOUtil
         public void Write(string Message, Exception Exception, ushort Categories)
         {
             DateTime utcNow = DateTime.UtcNow;
+            bool toTextBox = Wanted(TextBoxOptions, TextBoxCategories, Categories);
             lock (sync)
             {
                 if (Wanted(FileOptions, FileCategories, Categories) && !string.IsNullOrEmpty(FolderPath))
@@ -110,14 +111,14 @@ namespace IXRALIOUtil
                 if (Wanted(ConsoleOptions, ConsoleCategories, Categories))
                     Console.WriteLine(Format(ConsoleOptions, utcNow, Message, Exception));
 
-                if (Wanted(TextBoxOptions, TextBoxCategories, Categories))
+                if (toTextBox)
                 {
                     textBoxLines.Enqueue(Format(TextBoxOptions, utcNow, Message, Exception));
                     while (textBoxLines.Count > TextBoxMaxLines)
                         textBoxLines.Dequeue();
                 }
             }
-            if (Wanted(TextBoxOptions, TextBoxCategories, Categories))
+            if (toTextBox)
                 TextBoxRefresh();
         }
 

@@ -52,7 +52,7 @@ namespace VelvoBex.Tests
                     continue;
                 if (form.GetType().Name == "MessageBoxForm")
                 {
-                    Boxes.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    Boxes.Add((string)Member(form, "msgbox_text"));
                     form.DialogResult = BoxAnswer;
                 }
                 else
@@ -219,8 +219,7 @@ namespace VelvoBex.Tests
                 Pump(100);
             }
             object link = Member(Client, "lWServer");
-            FieldInfo state = link.GetType().GetField("serverConnectionState", BindingFlags.NonPublic | BindingFlags.Instance);
-            state.SetValue(link, Enum.Parse(state.FieldType, "Exiting"));
+            SetMember(link, "serverConnectionState", Enum.Parse(Member(link, "serverConnectionState").GetType(), "Exiting"));
         }
 
         public virtual void Dispose()
