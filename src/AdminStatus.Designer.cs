@@ -48,7 +48,9 @@ namespace VelvoBex
             this.StatusListView.TabIndex = 0;
             this.StatusListView.View = System.Windows.Forms.View.Details;
             this.ModuleColumnHeader.Width = 180;
+            this.ValueColumnHeader.Text = "Status";
             this.ValueColumnHeader.Width = 60;
+            this.StateColumnHeader.Text = "State";
             this.StateColumnHeader.Width = 100;
             // 
             // ConfigurationLabel

@@ -21,6 +21,7 @@ namespace VelvoBex
             InitializeComponent();
 
             Text = LanguageStrings.Translate("systemStatus");
+            ModuleColumnHeader.Text = LanguageStrings.Translate("module");
             ConfigurationLabel.Text = "Configuration: 0x" + ConfigFlags.ToString("X2", CultureInfo.InvariantCulture);
             if (!BTDConnected)
             {

@@ -210,11 +210,16 @@ namespace VelvoBex.Tests
         /// <summary>
         /// Closes the client as a user does. The program never ends its server link before the
         /// process does; a test run starts many clients, so each one's link is ended here too.
+        /// Mono keeps a closed form's menu drop-downs, and through their click handlers the whole
+        /// client, so they are disposed first: every translation runs a full garbage collection,
+        /// which each kept client makes slower.
         /// </summary>
         protected void CloseClient()
         {
             if (!Client.IsDisposed)
             {
+                foreach (ToolStripMenuItem menu in Field<MenuStrip>("FormTopMenuStrip").Items)
+                    menu.DropDown.Dispose();
                 Client.Close();
                 Pump(100);
             }

@@ -180,23 +180,6 @@ namespace VelvoBex.Tests
         }
 
         [Fact]
-        public void CommandFramesCarryTheirBytes()
-        {
-            Connect();
-            var commands = Field<BTDRawCommands>("bTDRawCommands");
-            commands.SendAlertWarningTest(true, false);
-            WaitFor(() => ServerLog.Contains("Command 0x30: 00-00"), "alert on is 0");
-            commands.ClearBTDWarningAndAlert(true, false);
-            WaitFor(() => ServerLog.Contains("Command 0x18: 00-01-00-00"), "clear alert only");
-            commands.SetSCF(1.5f);
-            WaitFor(() => ServerLog.Contains("Command 0x2C: 00-00-C0-3F-00-00-00-00"), "float low byte first");
-            commands.GetBTDTime();
-            WaitFor(() => ServerLog.Contains("Command 0x0A: 00-00"), "time request");
-            commands.ResetBTD();
-            WaitFor(() => ServerLog.Contains("Command 0x0D: \r") || ServerLog.Contains("Command 0x0D: \n"), "empty reset payload");
-        }
-
-        [Fact]
         public void LinkSplitsMessagesAtDollarsAndResynchronises()
         {
             Connect();

@@ -344,6 +344,7 @@ namespace BTDServerStandIn
                     break;
                 case 0x2C:  // ChangeSiteCorrectionFactorSetting
                     detector.SiteCorrection = BitConverter.ToSingle(data, 0);
+                    after = ConfigLine();
                     break;
                 case 0x30:  // TestRelays: the alert byte is 0 for on.
                     warning = data[0] == 1 ? 1 : 0;
