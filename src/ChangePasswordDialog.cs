@@ -68,7 +68,7 @@ namespace VelvoBex
         
         private string Generate_Hash ( string typedPass )
         {
-            byte[] typed = Encoding.ASCII.GetBytes(typedPass);
+            byte[] typed = Encoding.UTF8.GetBytes(typedPass);
             byte[] salt = Encoding.ASCII.GetBytes("btd200");
 
             byte[] temp = new byte[typed.Length + salt.Length];

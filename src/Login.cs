@@ -47,7 +47,7 @@ namespace VelvoBex
 
         String Generate_Hash(string typedPass)
         {
-            byte[] typedPassBytes = Encoding.ASCII.GetBytes(typedPass);
+            byte[] typedPassBytes = Encoding.UTF8.GetBytes(typedPass);
             byte[] saltBytes = Encoding.ASCII.GetBytes("btd200");
             /* This combination is salted */
             byte[] combinedSaltedBytes = new byte[typedPassBytes.Length + saltBytes.Length];
