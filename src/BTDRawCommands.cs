@@ -343,12 +343,11 @@ namespace VelvoBex
                 cmd[4] = 0x01;
             else
                 cmd[4] = 0x00;
-            // The alert byte is inverted compared with the warning byte: AlertOn sends 0 and off
-            // sends 1.
+            // Byte 5 controls the alert relay, 1 meaning on.
             if (AlertOn)
-                cmd[5] = 0x00;
-            else
                 cmd[5] = 0x01;
+            else
+                cmd[5] = 0x00;
 
 
             SendCommand(BTDRawCommands.DestinationNetIDs.BS, BTDRawCommands.BSCommandIDs.TestRelays, cmd);

@@ -346,9 +346,9 @@ namespace BTDServerStandIn
                     detector.SiteCorrection = BitConverter.ToSingle(data, 0);
                     after = ConfigLine();
                     break;
-                case 0x30:  // TestRelays: the alert byte is 0 for on.
+                case 0x30:  // TestRelays: warning byte, then alert byte, each 1 for on.
                     warning = data[0] == 1 ? 1 : 0;
-                    alert = data[1] == 0 ? 1 : 0;
+                    alert = data[1] == 1 ? 1 : 0;
                     after = WarningLine();
                     break;
             }
