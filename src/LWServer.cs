@@ -140,8 +140,8 @@ namespace VelvoBex
                 using (UdpClient serverDiscoveryReceiveClient = new UdpClient(8888))
                 {
                     var i = BroadCastMessagesABC;
-                    // If AllowConnect becomes false during the wait, the loop ends and still moves
-                    // on to Connecting.
+                    // If AllowConnect becomes false during the wait, the loop ends and the state
+                    // stays WaitingForServerBroadcast.
                     while (this.AllowConnect)
                     {
                         if (serverDiscoveryReceiveClient.Available > 0)
@@ -167,6 +167,10 @@ namespace VelvoBex
                         {
                             Thread.Sleep(uDPPollTimems);
                         }
+                    }
+                    if (i != 0)
+                    {
+                        return;
                     }
                 }
                 this.swDebugLogFile.Write("Found good broadcast from server", GenericLogFile.LW_MsgLog.LWI);
@@ -281,9 +285,9 @@ namespace VelvoBex
                                 {
                                     this.swDebugLogFile.Write("Invalid characters rx", GenericLogFile.LW_MsgLog.COMErrors);
                                     this.waitSync = true;
-                                    // Breaking discards the rest of this read; resync then happens
-                                    // on later reads.
-                                    break;
+                                    // The rest of this read is still scanned, so resync happens at
+                                    // the next '$' even within this read.
+                                    continue;
                                 }
                                 if (bytesReceived[i] == '$')
                                 {
@@ -299,7 +303,7 @@ namespace VelvoBex
                                 {
                                     this.swDebugLogFile.Write("Rx message too long", GenericLogFile.LW_MsgLog.COMErrors);
                                     this.waitSync = true;
-                                    break;
+                                    continue;
                                 }
                                 this.bytesSoFar[this.nBytesSoFar++] = bytesReceived[i];
                             }
