@@ -137,8 +137,9 @@ namespace VelvoBex
                 }
                 catch
                 {
-                    // After any failure the language is cleared, so every later call returns
-                    // "Error" until SetLanguage runs again.
+                    // After any failure the connection is closed and the language is cleared,
+                    // so every later call returns "Error" until SetLanguage runs again.
+                    _ = this.CloseDB();
                     this.SelectedLanguage = "";
                     return "Error";
                 }

@@ -279,6 +279,7 @@ namespace VelvoBex.Tests
             Assert.True(strings.Open(path));
             strings.FillLanguagesComboBox(box);
             Assert.Equal(new[] { "English", "Deutsch" }, box.Items.Cast<string>());
+            Assert.Equal("Error", strings.Translate("apple"));
 
             Assert.True(strings.SetLanguage("Deutsch", box));
             Assert.Equal(("Apfel", "Pear", "NO TRANSLATION"), (strings.Translate("apple"), strings.Translate("pear"), strings.Translate("plum")));
