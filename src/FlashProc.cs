@@ -423,6 +423,7 @@ namespace VelvoBex
                         var dotBrush = new SolidBrush(Color.FromArgb(shading, 0, 0, 0));
                         // An 8-pixel dot centred on the computed point.
                         g.FillEllipse(dotBrush, xydot.X - 4, xydot.Y - 4, 8, 8);
+                        dotBrush.Dispose();
                     }
                 }
                 else
@@ -442,6 +443,10 @@ namespace VelvoBex
                         g.DrawArc(orangepen, vBarStart, vBarStart, vBarEnd, vBarEnd, 0, 360);
                     }
                 }
+                soasalert.Dispose();
+                soasWarn.Dispose();
+                blackPen.Dispose();
+                orangepen.Dispose();
             }
         }
 

@@ -511,12 +511,12 @@ namespace VelvoBex
         {
             long milliseconds = activityMonitor.ElapsedMilliseconds;
             // 1 800 000 ms is 30 minutes without activity. A separator line goes into the activity
-            // log and the stopwatch is stopped, so the separator is written only once until the
-            // monitor is restarted.
+            // log and the stopwatch is stopped and cleared, so the separator is written only once
+            // until the monitor is restarted.
             if (milliseconds > 1800000)                 // >30 minutes.
             {
                 ActivityText("-------------------------------------");
-                activityMonitor.Stop();
+                activityMonitor.Reset();
             }
             return;
         }

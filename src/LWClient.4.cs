@@ -600,6 +600,7 @@ namespace VelvoBex
                 // The HKCU Run key starts the program at the current user's logon.
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
                 rk.SetValue("Lightning Works", executablePath);
+                rk.Close();
             }
             else
             {
@@ -607,6 +608,7 @@ namespace VelvoBex
                 // Passing false means a missing value is not an error, so turning auto-start off
                 // twice is harmless.
                 rk.DeleteValue("Lightning Works", false);
+                rk.Close();
             }
             //
             xMLSettings.Save(ref clientConfiguration);

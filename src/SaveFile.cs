@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Threading;
 
@@ -6,12 +7,16 @@ namespace VelvoBex
     public class SaveFile
     {
         /// <summary>
-        /// Writes on a background thread and returns at once. Any exception on that thread is not
-        /// caught here.
+        /// Writes on a background thread and returns at once. A failed write is recorded in
+        /// saveFile.txt, so it does not end the program.
         /// </summary>
         public void Start_File_Handle(string data, string savePath)
         {
-            Thread startFileThread = new Thread(() => { this.Save_File(data, savePath); }) { IsBackground = true };
+            Thread startFileThread = new Thread(() =>
+            {
+                try { this.Save_File(data, savePath); }
+                catch (Exception exception) { SaveMessage(exception.Message); }
+            }) { IsBackground = true };
             startFileThread.Start();
         }
 
