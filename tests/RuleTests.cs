@@ -148,7 +148,8 @@ namespace VelvoBex.Tests
         public void SilenceTimeHoldsTheSounderAcrossMidnight()
         {
             StartClient();
-            DateTime Today(double minutesFromNow) => DateTime.Today.AddMinutes(((DateTime.Now.TimeOfDay.TotalMinutes + minutesFromNow) % 1440 + 1440) % 1440);
+            double now = DateTime.Now.TimeOfDay.TotalMinutes;
+            DateTime Today(double minutesFromNow) => DateTime.Today.AddMinutes(((now + minutesFromNow) % 1440 + 1440) % 1440);
             bool SoundAllowed(double from, double to)
             {
                 SetConfiguration("relayInactiveStartTime", Today(from));
