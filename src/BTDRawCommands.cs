@@ -301,8 +301,8 @@ namespace VelvoBex
 
         public void SendDFOffsetSet(int offsetValue)
         {
-            string myVal = offsetValue.ToString(CultureInfo.InvariantCulture);
-            byte[] offset = System.Text.Encoding.ASCII.GetBytes(myVal);
+            string offsetText = offsetValue.ToString(CultureInfo.InvariantCulture);
+            byte[] offset = System.Text.Encoding.ASCII.GetBytes(offsetText);
 
             // 8 + 5 = 13 bytes cover the four skipped bytes and "DF-OFFSET" at 4-12; the offset
             // digits fill the rest. For example -25 appends "-25", giving a 16-byte buffer.

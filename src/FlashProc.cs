@@ -308,13 +308,13 @@ namespace VelvoBex
             // This is pi/8, that is 22.5 degrees in radians, the half-width of a compass sector.
             const double conv = 0.39269908169872414;
             int adjusted;
-            Pen blackPen, orangepen;
+            Pen blackPen, warningPen;
             if (BTDConnected)
             {
                 // Alpha 102 and 115 keep the fills see-through, so the rings, sector lines and
                 // dots under them stay visible.
-                var soasalert = new SolidBrush(Color.FromArgb(102, 255, 0, 0));
-                var soasWarn = new SolidBrush(Color.FromArgb(115, 255, 255, 0));
+                var alertBrush = new SolidBrush(Color.FromArgb(102, 255, 0, 0));
+                var warningBrush = new SolidBrush(Color.FromArgb(115, 255, 255, 0));
 
 
                 var g = e.Graphics;
@@ -322,7 +322,7 @@ namespace VelvoBex
                 blackPen = new Pen(Color.Black, 2);
                 // The pen width equals the vicinity band width in pixels. With xy 400, ohRange 10,
                 // vRange 20 and dRange 40, the width is (20-10)*200/40 = 50.
-                orangepen = new Pen(Color.FromArgb(102, 255, 255, 0),
+                warningPen = new Pen(Color.FromArgb(102, 255, 255, 0),
                     (btdConfiguration.vRange - btdConfiguration.ohRange) * (xy / 2) / btdConfiguration.dRange);
                 // These fill ohStart/ohEnd and vStart/vEnd. DrawArc and FillEllipse take a width,
                 // not a far corner, so the *End values are diameters. With the numbers above:
@@ -373,40 +373,40 @@ namespace VelvoBex
                     // from the last CalcRegions call, so they are empty if that has not run since
                     // start-up.
                     if (dfRegions.west & WarningActive)
-                        g.FillPolygon(soasWarn, wVicin);
+                        g.FillPolygon(warningBrush, wVicin);
                     if (dfRegions.east & WarningActive)
-                        g.FillPolygon(soasWarn, eVicin);
+                        g.FillPolygon(warningBrush, eVicin);
                     if (dfRegions.northEast & WarningActive)
-                        g.FillPolygon(soasWarn, neVicin);
+                        g.FillPolygon(warningBrush, neVicin);
                     if (dfRegions.northWest & WarningActive)
-                        g.FillPolygon(soasWarn, nwVicin);
+                        g.FillPolygon(warningBrush, nwVicin);
                     if (dfRegions.southEast & WarningActive)
-                        g.FillPolygon(soasWarn, seVicin);
+                        g.FillPolygon(warningBrush, seVicin);
                     if (dfRegions.southWest & WarningActive)
-                        g.FillPolygon(soasWarn, swVicin);
+                        g.FillPolygon(warningBrush, swVicin);
                     if (dfRegions.north & WarningActive)
-                        g.FillPolygon(soasWarn, nVicin);
+                        g.FillPolygon(warningBrush, nVicin);
                     if (dfRegions.south & WarningActive)
-                        g.FillPolygon(soasWarn, sVicin);
+                        g.FillPolygon(warningBrush, sVicin);
                     if (dfRegions.westD & WarningActive)
-                        g.FillPolygon(soasWarn, wDist);
+                        g.FillPolygon(warningBrush, wDist);
                     if (dfRegions.eastD & WarningActive)
-                        g.FillPolygon(soasWarn, eDist);
+                        g.FillPolygon(warningBrush, eDist);
                     if (dfRegions.northEastD & WarningActive)
-                        g.FillPolygon(soasWarn, neDist);
+                        g.FillPolygon(warningBrush, neDist);
                     if (dfRegions.northWestD & WarningActive)
-                        g.FillPolygon(soasWarn, nwDist);
+                        g.FillPolygon(warningBrush, nwDist);
                     if (dfRegions.southEastD & WarningActive)
-                        g.FillPolygon(soasWarn, seDist);
+                        g.FillPolygon(warningBrush, seDist);
                     if (dfRegions.southWestD & WarningActive)
-                        g.FillPolygon(soasWarn, swDist);
+                        g.FillPolygon(warningBrush, swDist);
                     if (dfRegions.northD & WarningActive)
-                        g.FillPolygon(soasWarn, nDist);
+                        g.FillPolygon(warningBrush, nDist);
                     if (dfRegions.southD & WarningActive)
-                        g.FillPolygon(soasWarn, sDist);
+                        g.FillPolygon(warningBrush, sDist);
                     // The overhead disc covers the same box as the overhead circle drawn above.
                     if (dfRegions.overhead & AlertActive)
-                        g.FillEllipse(soasalert, ohStart, ohStart, ohEnd, ohEnd);
+                        g.FillEllipse(alertBrush, ohStart, ohStart, ohEnd, ohEnd);
 
                     // Another full turn of the queue, drawing each flash without removing any. The
                     // count does not change during the loop, because each dequeue is followed by
@@ -431,22 +431,22 @@ namespace VelvoBex
                     // Without direction finding there are no sectors and no dots: a whole band is
                     // painted when it has a flash inside the warning time.
                     if (overheadFlashesG > 0 & AlertActive)
-                        g.FillEllipse(soasalert, ohStart, ohStart, ohEnd, ohEnd);
+                        g.FillEllipse(alertBrush, ohStart, ohStart, ohEnd, ohEnd);
                     if (vicinityFlashesG > 0 & WarningActive)
-                        g.DrawArc(orangepen, ohadj, ohadj, ohadj1, ohadj1, 0, 360);
+                        g.DrawArc(warningPen, ohadj, ohadj, ohadj1, ohadj1, 0, 360);
                     if (distantFlashesG > 0 & WarningActive)
                     {
                         // The same pen is widened for the distant band. With the numbers above:
                         // (40-20)*200/40 = 100, the band between radius 100 and the edge at 200.
-                        orangepen.Width = (btdConfiguration.dRange - btdConfiguration.vRange) * (xy / 2) /
+                        warningPen.Width = (btdConfiguration.dRange - btdConfiguration.vRange) * (xy / 2) /
                                           btdConfiguration.dRange;
-                        g.DrawArc(orangepen, vBarStart, vBarStart, vBarEnd, vBarEnd, 0, 360);
+                        g.DrawArc(warningPen, vBarStart, vBarStart, vBarEnd, vBarEnd, 0, 360);
                     }
                 }
-                soasalert.Dispose();
-                soasWarn.Dispose();
+                alertBrush.Dispose();
+                warningBrush.Dispose();
                 blackPen.Dispose();
-                orangepen.Dispose();
+                warningPen.Dispose();
             }
         }
 

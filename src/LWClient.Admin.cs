@@ -162,7 +162,7 @@ namespace VelvoBex
             AlertPersPeriodMode2NumericUpDown.Enabled = false;
         }
 
-        private void RelayModewRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void RelayMode2RadioButton_CheckedChanged(object sender, EventArgs e)
         {
             WarningPersPeriodMode2NumericUpDown.Enabled = true;
             AlertPersPeriodMode2NumericUpDown.Enabled = true;
@@ -177,8 +177,8 @@ namespace VelvoBex
 
         private void UpdateLocationButton_Click(object sender, EventArgs e)
         {
-            double loc1;
-            double loc2;
+            double latitude;
+            double longitude;
             string decSep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
             swDebugLogFile.Write("Entry Dec Sep =  " + decSep);
@@ -186,28 +186,28 @@ namespace VelvoBex
             
             try
             {
-                string loc1Text = LatitudeTextBox.Text.Replace(decSep, ".");  
-                string loc2Text = LongitudeTextBox.Text.Replace(decSep, ".");
-                swDebugLogFile.Write("Step 1 Lat =  " + loc1Text + " lon = " + loc2Text);
+                string latitudeText = LatitudeTextBox.Text.Replace(decSep, ".");  
+                string longitudeText = LongitudeTextBox.Text.Replace(decSep, ".");
+                swDebugLogFile.Write("Step 1 Lat =  " + latitudeText + " lon = " + longitudeText);
 
-                if (loc1Text.IndexOf(",") != -1)
+                if (latitudeText.IndexOf(",") != -1)
                 {
-                    loc1Text = loc1Text.Replace(",", ".");
+                    latitudeText = latitudeText.Replace(",", ".");
                 }
 
-                if (loc2Text.IndexOf(",") != -1)
+                if (longitudeText.IndexOf(",") != -1)
                 {
-                    loc2Text = loc2Text.Replace(",", ".");
+                    longitudeText = longitudeText.Replace(",", ".");
                 }
                 
-                swDebugLogFile.Write("Step 2 Lat =  " + loc1Text + " lon = " + loc2Text);
-                loc1 = Double.Parse(loc1Text, CultureInfo.InvariantCulture);
-                loc2 = Double.Parse(loc2Text, CultureInfo.InvariantCulture);
+                swDebugLogFile.Write("Step 2 Lat =  " + latitudeText + " lon = " + longitudeText);
+                latitude = Double.Parse(latitudeText, CultureInfo.InvariantCulture);
+                longitude = Double.Parse(longitudeText, CultureInfo.InvariantCulture);
 
-                if ((loc1 != btdConfiguration.latitude) || (loc2 != btdConfiguration.longitude))
+                if ((latitude != btdConfiguration.latitude) || (longitude != btdConfiguration.longitude))
                 {
-                    swDebugLogFile.Write("Lat =  " + loc1.ToString(CultureInfo.InvariantCulture) + "lon = " + loc2.ToString(CultureInfo.InvariantCulture));
-                    SendLocation(loc1Text + "," + loc2Text + ",");
+                    swDebugLogFile.Write("Lat =  " + latitude.ToString(CultureInfo.InvariantCulture) + "lon = " + longitude.ToString(CultureInfo.InvariantCulture));
+                    SendLocation(latitudeText + "," + longitudeText + ",");
                 }
                 else
                 {

@@ -44,7 +44,7 @@ namespace VelvoBex
             this.ConnectionLightPictureBox = new System.Windows.Forms.PictureBox();
             this.ConnectionLightLabel = new System.Windows.Forms.Label();
             this.MainControlPanel = new System.Windows.Forms.Panel();
-            this.AcitivityLogSaveButton = new System.Windows.Forms.Button();
+            this.ActivityLogSaveButton = new System.Windows.Forms.Button();
             this.ActivityLogClearButton = new System.Windows.Forms.Button();
             this.LightPanel = new System.Windows.Forms.Panel();
             this.AlertLightLabel = new System.Windows.Forms.Label();
@@ -645,7 +645,7 @@ namespace VelvoBex
             // 
             this.MainControlPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.MainControlPanel.AutoScroll = true;
-            this.MainControlPanel.Controls.Add(this.AcitivityLogSaveButton);
+            this.MainControlPanel.Controls.Add(this.ActivityLogSaveButton);
             this.MainControlPanel.Controls.Add(this.ActivityLogClearButton);
             this.MainControlPanel.Controls.Add(this.LightPanel);
             this.MainControlPanel.Controls.Add(this.ActivityLogLabel);
@@ -655,16 +655,16 @@ namespace VelvoBex
             this.MainControlPanel.Size = new System.Drawing.Size(715, 370);
             this.MainControlPanel.TabIndex = 3;
             // 
-            // AcitivityLogSaveButton
+            // ActivityLogSaveButton
             // 
-            this.AcitivityLogSaveButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.AcitivityLogSaveButton.Location = new System.Drawing.Point(406, 341);
-            this.AcitivityLogSaveButton.Name = "AcitivityLogSaveButton";
-            this.AcitivityLogSaveButton.Size = new System.Drawing.Size(75, 23);
-            this.AcitivityLogSaveButton.TabIndex = 8;
-            this.AcitivityLogSaveButton.Text = "Save";
-            this.AcitivityLogSaveButton.UseVisualStyleBackColor = true;
-            this.AcitivityLogSaveButton.Click += new System.EventHandler(this.AcitivityLogSaveButton_Click);
+            this.ActivityLogSaveButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.ActivityLogSaveButton.Location = new System.Drawing.Point(406, 341);
+            this.ActivityLogSaveButton.Name = "ActivityLogSaveButton";
+            this.ActivityLogSaveButton.Size = new System.Drawing.Size(75, 23);
+            this.ActivityLogSaveButton.TabIndex = 8;
+            this.ActivityLogSaveButton.Text = "Save";
+            this.ActivityLogSaveButton.UseVisualStyleBackColor = true;
+            this.ActivityLogSaveButton.Click += new System.EventHandler(this.ActivityLogSaveButton_Click);
             // 
             // ActivityLogClearButton
             // 
@@ -2300,7 +2300,7 @@ namespace VelvoBex
             this.RelayMode2RadioButton.TabStop = true;
             this.RelayMode2RadioButton.Text = "Mode 2";
             this.RelayMode2RadioButton.UseVisualStyleBackColor = true;
-            this.RelayMode2RadioButton.CheckedChanged += new System.EventHandler(this.RelayModewRadioButton_CheckedChanged);
+            this.RelayMode2RadioButton.CheckedChanged += new System.EventHandler(this.RelayMode2RadioButton_CheckedChanged);
             // 
             // RelayMode1RadioButton
             // 

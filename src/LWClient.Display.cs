@@ -340,7 +340,7 @@ namespace VelvoBex
             UpdateRelayOptionsButton.Text = ReadLangDB("update");
             AdministratorLogOffButton.Text = ReadLangDB("logOff");
             SetBTDTimeButton.Text = ReadLangDB("setTime");
-            AcitivityLogSaveButton.Text = ReadLangDB("save");
+            ActivityLogSaveButton.Text = ReadLangDB("save");
             ActivityLogClearButton.Text = ReadLangDB("clear");
             ChangePasswordLabel.Text = ReadLangDB("changePassLabel");
             ChangePasswordButton.Text = ReadLangDB("changePassword");
@@ -473,7 +473,7 @@ namespace VelvoBex
                 this.ActivityLogTextBox.Height = this.MainControlPanel.Height - 23 - 30;
 
                 this.ActivityLogClearButton.Left = ActivityLogTextBox.Left + 30;
-                this.AcitivityLogSaveButton.Left = ActivityLogTextBox.Right - AcitivityLogSaveButton.Width - 30;
+                this.ActivityLogSaveButton.Left = ActivityLogTextBox.Right - ActivityLogSaveButton.Width - 30;
 
                 this.SystemStatusGroupBox.Location = new Point(FlashCountGroupBox.Right + 20, FlashCountGroupBox.Top);
                 this.SystemStatusGroupBox.Width = MainControlPanel.Width;

@@ -569,7 +569,7 @@ namespace VelvoBex
         }
 
 
-        private void AcitivityLogSaveButton_Click(object sender, EventArgs e)
+        private void ActivityLogSaveButton_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "txt Files (*.txt)|*.txt";

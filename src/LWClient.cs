@@ -284,7 +284,7 @@ namespace VelvoBex
         private ComboBox VicinityWarningFlashesComboBox;
         private Button KickAdminButton;
         private GroupBox AdministratorSettingsGroupBox;
-        private Button AcitivityLogSaveButton;
+        private Button ActivityLogSaveButton;
         private Button ActivityLogClearButton;
         private GroupBox AutoStartGroupBox;
         private Button AutoStartSaveButton;

@@ -136,10 +136,10 @@ namespace VelvoBex
             try
             {
                 this.swDebugLogFile.Write("Wait for broadcast from server", GenericLogFile.LW_MsgLog.LWI);
-                const int BroadCastMessagesABC = 2;
+                const int BroadcastsNeeded = 2;
                 using (UdpClient serverDiscoveryReceiveClient = new UdpClient(8888))
                 {
-                    var i = BroadCastMessagesABC;
+                    var i = BroadcastsNeeded;
                     // If AllowConnect becomes false during the wait, the loop ends and the state
                     // stays WaitingForServerBroadcast.
                     while (this.AllowConnect)

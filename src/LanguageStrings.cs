@@ -62,7 +62,7 @@ namespace VelvoBex
         /// </summary>
         public void FillLanguagesComboBox(ComboBox LanguageSelectorComboBox)
         {
-            string dummyString;
+            string columnName;
 
             Queue<string> queue = new Queue<string>();
             if (this.OpenDB())
@@ -72,8 +72,8 @@ namespace VelvoBex
                 sqLiteDataReader = sqLiteCommand.ExecuteReader();
                 while (sqLiteDataReader.Read())
                 {
-                    dummyString = sqLiteDataReader.GetString(1);
-                    queue.Enqueue(dummyString);
+                    columnName = sqLiteDataReader.GetString(1);
+                    queue.Enqueue(columnName);
                 }
                 this.CloseDB();
                 // The first two columns are not languages and are dropped; this assumes the table
@@ -84,8 +84,8 @@ namespace VelvoBex
                 int count = queue.Count;
                 for (int x = 0; x < count; x++)
                 {
-                    dummyString = queue.Dequeue();
-                    _ = LanguageSelectorComboBox.Items.Add(dummyString);
+                    columnName = queue.Dequeue();
+                    _ = LanguageSelectorComboBox.Items.Add(columnName);
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace VelvoBex
             {
                 try
                 {
-                    string dummyString = "";
+                    string translation = "";
                     if (this.OpenDB())
                     {
                         // The language name is spliced into the SQL as a column name, so it must
@@ -112,12 +112,12 @@ namespace VelvoBex
                         {
                             // Several rows with the same tag are concatenated rather than choosing
                             // one.
-                            dummyString += sQLiteDataReader[this.SelectedLanguage].ToString();
+                            translation += sQLiteDataReader[this.SelectedLanguage].ToString();
                         }
                         this.CloseDB();
                     }
                     // Runs only when the selected language gave an empty or missing entry.
-                    if ((dummyString == "") && this.OpenDB())
+                    if ((translation == "") && this.OpenDB())
                     {
                         string englishString = "English";
                         SQLiteCommand sQLiteCommand = new SQLiteCommand("SELECT " + englishString + " FROM `Strings` WHERE(Tag=@tag)", this.languageDatabase);
@@ -125,15 +125,15 @@ namespace VelvoBex
                         SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
                         while (sQLiteDataReader.Read())
                         {
-                            dummyString += sQLiteDataReader[englishString].ToString();
+                            translation += sQLiteDataReader[englishString].ToString();
                         }
-                        if (dummyString == "")
+                        if (translation == "")
                         {
-                            dummyString = "NO TRANSLATION";
+                            translation = "NO TRANSLATION";
                         }
                         _ = this.CloseDB();
                     }
-                    return dummyString;
+                    return translation;
                 }
                 catch
                 {
