@@ -263,8 +263,7 @@ namespace VelvoBex
         {
             switch (commandID)
             {
-                // Config Save
-                case 5:
+                case (int)BTDRawCommands.BSCommandIDs.UpdateConfigurationParameters:
                     {
                         MessageBox.Show(ReadLangDB("configUpdated"), ReadLangDB("attention"));
                         break;
@@ -282,22 +281,19 @@ namespace VelvoBex
                         break;
                     }
 
-                    //Enable BTD Time Set
-                case 11:
+                case (int)BTDRawCommands.BSCommandIDs.SetSensorDateAndTime:
                     {
                         bTDRawCommands.GetBTDTime();
                         break;
                     }
 
-                // Restore Defaults
-                case 17:
+                case (int)BTDRawCommands.BSCommandIDs.SetEEPromDefaults:
                     {
                         MessageBox.Show(ReadLangDB("defaultsSet"), ReadLangDB("attention"));
                         break;
                     }
 
-                // Update Location
-                case 44:
+                case (int)BTDRawCommands.BSCommandIDs.ChangeSiteCorrectionFactorSetting:
                     {
                         SCFActualDistanceTextBox.Text = "";
                         SCRReportedDistanceTextBox.Text = "";
@@ -305,8 +301,7 @@ namespace VelvoBex
                         break;
                     }
 
-                // Clear relay
-                case 24:
+                case (int)BTDRawCommands.BSCommandIDs.CancelWarningOrAlert:
                     {
                         WarningActive = false;
                         AlertActive = false;

@@ -193,7 +193,7 @@ namespace VelvoBex
                     {
                         // A failed delete is logged and swallowed, so the checks keep running on
                         // later calls.
-                        swDebugLogFile.Write("Error deleting old sw debug log files", e, 1024);
+                        swDebugLogFile.Write("Error deleting old sw debug log files", e, (ushort)SwDebug.LogCategories.LoggingMaintenance);
                     }
                     break;
             }

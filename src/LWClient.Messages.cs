@@ -291,7 +291,8 @@ namespace VelvoBex
         /// Dispatches one comma-separated server line. The first field is trimmed and upper-cased,
         /// then looked up in commandTable, and it must be followed by exactly NParams fields.
         /// Unknown names, wrong counts, handlers that return false and handlers that throw are all
-        /// logged at level 4 and dropped. No exception leaves this method from a handler.
+        /// logged as command decode errors and dropped. No exception leaves this method from a
+        /// handler.
         /// </summary>
         public void MessageHandler(string Message)
         {
@@ -311,7 +312,7 @@ namespace VelvoBex
             CommandDef cd;
             if (!commandTable.TryGetValue(splitStrings[0], out cd))
             {
-                swDebugLogFile.Write("Command Name Error: " + splitStrings[0], 4);
+                swDebugLogFile.Write("Command Name Error: " + splitStrings[0], (ushort)SwDebug.LogCategories.CommandDecodeError);
                 return;
             }
 
@@ -320,7 +321,7 @@ namespace VelvoBex
             // adds an empty field and makes the count fail.
             if (cd.NParams != splitStrings.Length - 1)
             {
-                swDebugLogFile.Write("Bad number of params Error: " + splitStrings[0], 4);
+                swDebugLogFile.Write("Bad number of params Error: " + splitStrings[0], (ushort)SwDebug.LogCategories.CommandDecodeError);
                 return;
             }
 
@@ -339,13 +340,13 @@ namespace VelvoBex
             {
                 if (!cd.CmdHandler(splitStrings))
                 {
-                    swDebugLogFile.Write("Parameter Decode Error: " + splitStrings[0], 4);
+                    swDebugLogFile.Write("Parameter Decode Error: " + splitStrings[0], (ushort)SwDebug.LogCategories.CommandDecodeError);
                     return;
                 }
             }
             catch (Exception ex)
             {
-                swDebugLogFile.Write("Parameter decode exception: " + splitStrings[0], ex, 4);
+                swDebugLogFile.Write("Parameter decode exception: " + splitStrings[0], ex, (ushort)SwDebug.LogCategories.CommandDecodeError);
                 return;
             }
         }

@@ -848,16 +848,16 @@ namespace VelvoBex
 
         private void SetupSwDebugLogging()
         {
-            // File and text box outputs use categories 0xfffd, console uses 0xffff, and message
-            // boxes use 0xe. A new log file is started every 86400 seconds, that is daily.
+            // File and text box outputs take every category but LoggingError, the console takes
+            // them all, and message boxes use 0xe. A new log file is started daily.
             swDebugLogFile = new GenericLogFile
             {
                 FileOptions = GenericLogFile.OptionFlags.Enabled | GenericLogFile.OptionFlags.OutputDateTime | GenericLogFile.OptionFlags.DateTimeMessageLocalTime | GenericLogFile.OptionFlags.DateTimeFileLocalTime | GenericLogFile.OptionFlags.VerboseExceptions,
-                FileCategories = 0xfffd,
+                FileCategories = (int)SwDebug.LogCategories.AllButLogging,
                 ConsoleOptions = GenericLogFile.OptionFlags.None,
-                ConsoleCategories = 0xffff,
+                ConsoleCategories = (int)SwDebug.LogCategories.All,
                 TextBoxOptions = GenericLogFile.OptionFlags.Enabled | GenericLogFile.OptionFlags.ClearEnabled,
-                TextBoxCategories = 0xfffd,
+                TextBoxCategories = (int)SwDebug.LogCategories.AllButLogging,
                 MessageBoxOptions = GenericLogFile.OptionFlags.None,
                 MessageBoxCategories = 0xe,
                 AutoNewFilePeriodSeconds = 60 * 60 * 24,
