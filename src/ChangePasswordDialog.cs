@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using System.Windows.Forms;
 
 namespace VelvoBex

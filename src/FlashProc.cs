@@ -271,8 +271,7 @@ namespace VelvoBex
 
             if (dir == 999)
             {
-                region = 8;
-                return region;
+                return 8;
             }
 
             // The bearing is an int, so it can never equal a .5 boundary and each whole degree

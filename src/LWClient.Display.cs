@@ -436,10 +436,9 @@ namespace VelvoBex
             {
                 // The map is square. Its side is the smaller of the tab height minus 170 and half
                 // the tab width minus 20. For a 1000×700 tab: min(530, 480) = 480.
-                int pictureColumnWidth = Math.Min(MainTabPage.Height - 170, MainTabPage.Width/2 - 20);
+                int pictureWidthHeight = Math.Min(MainTabPage.Height - 170, MainTabPage.Width/2 - 20);
                 int pictureCenterY = MainTabPage.Height / 2;
                 int flashMapPictureBoxTop;
-                int pictureWidthHeight = pictureColumnWidth;
                 int flashMapGroupBoxHeight = 120;
                 // The map and the flash count group box below it (120 px high) are centred as one
                 // block. For height 700 and side 480: 350 − (480+120)/2 = 50.

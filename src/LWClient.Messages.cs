@@ -448,8 +448,8 @@ namespace VelvoBex
             // check-box states stay. The lamps are still refreshed either way.
             if (!OverrideServerStatesCheckBox.Checked)
             {
-                WarningActive = (warning == 1) ? true : false;
-                AlertActive = (alert == 1) ? true : false;
+                WarningActive = warning == 1;
+                AlertActive = alert == 1;
             }
             CheckAlertAndWarningStates(statusLampsToggle);
             systemStatus.system = Int32.Parse(splitStrings[8], System.Globalization.CultureInfo.InvariantCulture);
@@ -657,8 +657,8 @@ namespace VelvoBex
 
             if (!OverrideServerStatesCheckBox.Checked)
             {
-                WarningActive = (warning == 1) ? true : false;
-                AlertActive = (alert == 1) ? true : false;
+                WarningActive = warning == 1;
+                AlertActive = alert == 1;
             }
             CheckAlertAndWarningStates(statusLampsToggle);
             return true;
@@ -708,8 +708,8 @@ namespace VelvoBex
 
             if (!OverrideServerStatesCheckBox.Checked)
             {
-                WarningActive = (warning == 1) ? true : false;
-                AlertActive = (alert == 1) ? true : false;
+                WarningActive = warning == 1;
+                AlertActive = alert == 1;
             }
             CheckAlertAndWarningStates(statusLampsToggle);
 
@@ -823,8 +823,7 @@ namespace VelvoBex
         {
             // Keeps only the first 44 characters of the hash. Shorter input throws, and
             // MessageHandler logs that as a decode exception.
-            string s = splitStrings[1].Substring(0, 44);
-            btdConfiguration.adminHash = s;
+            btdConfiguration.adminHash = splitStrings[1].Substring(0, 44);
             return true;
         }
 

@@ -111,13 +111,13 @@ namespace VelvoBex
                     WarningActiveOnTimeNumericUpDown.Value = btdConfiguration.mode1WarningActiveOn;
                     WarningActiveOffTimeNumericUpDown.Value = btdConfiguration.mode1WarningActiveOff;
                     // Periods are divided by 60 for display, so a stored 300 shows as 5.
-                    WarningPersPeriodNumericUpDown.Value = (decimal)(btdConfiguration.mode1WarningPersPeriod / 60);
+                    WarningPersPeriodNumericUpDown.Value = btdConfiguration.mode1WarningPersPeriod / 60;
                     AlertActiveOnTimeNumericUpDown.Value = btdConfiguration.mode1AlertActiveOn;
                     AlertActiveOffTimeNumericUpDown.Value = btdConfiguration.mode1AlertActiveOff;
-                    AlertPersPeriodNumericUpDown.Value = (decimal)(btdConfiguration.mode1AlertPersPeriod / 60);
+                    AlertPersPeriodNumericUpDown.Value = btdConfiguration.mode1AlertPersPeriod / 60;
                     //
-                    WarningPersPeriodMode2NumericUpDown.Value = (decimal)(btdConfiguration.mode2WarningPersPeriod / 60);
-                    AlertPersPeriodMode2NumericUpDown.Value = (decimal)(btdConfiguration.mode2AlertPersPeriod / 60);
+                    WarningPersPeriodMode2NumericUpDown.Value = btdConfiguration.mode2WarningPersPeriod / 60;
+                    AlertPersPeriodMode2NumericUpDown.Value = btdConfiguration.mode2AlertPersPeriod / 60;
                 }
                 else        // mode 2
                 {
@@ -139,13 +139,13 @@ namespace VelvoBex
                     //
                     WarningActiveOnTimeNumericUpDown.Value = btdConfiguration.mode1WarningActiveOn;
                     WarningActiveOffTimeNumericUpDown.Value = btdConfiguration.mode1WarningActiveOff;
-                    WarningPersPeriodNumericUpDown.Value = (decimal)(btdConfiguration.mode1WarningPersPeriod / 60);
+                    WarningPersPeriodNumericUpDown.Value = btdConfiguration.mode1WarningPersPeriod / 60;
                     AlertActiveOnTimeNumericUpDown.Value = btdConfiguration.mode1AlertActiveOn;
                     AlertActiveOffTimeNumericUpDown.Value = btdConfiguration.mode1AlertActiveOff;
-                    AlertPersPeriodNumericUpDown.Value = (decimal)(btdConfiguration.mode1AlertPersPeriod / 60);
+                    AlertPersPeriodNumericUpDown.Value = btdConfiguration.mode1AlertPersPeriod / 60;
                     //
-                    WarningPersPeriodMode2NumericUpDown.Value = (decimal)(btdConfiguration.mode2WarningPersPeriod / 60);
-                    AlertPersPeriodMode2NumericUpDown.Value = (decimal)(btdConfiguration.mode2AlertPersPeriod / 60);
+                    WarningPersPeriodMode2NumericUpDown.Value = btdConfiguration.mode2WarningPersPeriod / 60;
+                    AlertPersPeriodMode2NumericUpDown.Value = btdConfiguration.mode2AlertPersPeriod / 60;
                 }
                 //
                 CancellationOpLimitNumericUpDown.Value = btdConfiguration.cancellationOpLimit;
@@ -153,13 +153,13 @@ namespace VelvoBex
                 RelaySilenceTimeFromDateTimePicker.Value = btdConfiguration.relayInactiveStartTime;
                 RelaySilenceTimeToDateTimePicker.Value = btdConfiguration.relayInactiveStopTime;
                 //
-                SelfTestOnTimeNumericUpDown.Value = (decimal)(btdConfiguration.selfTestRelayOnTime / 60);
-                SelfTestOffTimeNumericUpDown.Value = (decimal)(btdConfiguration.selfTestRelayOffTime / 60);
+                SelfTestOnTimeNumericUpDown.Value = btdConfiguration.selfTestRelayOnTime / 60;
+                SelfTestOffTimeNumericUpDown.Value = btdConfiguration.selfTestRelayOffTime / 60;
                 //
                 // flash & warning delay
                 VicinityWarningFlashesComboBox.SelectedIndex = btdConfiguration.vicinFlashPerWarning - 1;
                 DistantWarningFlashesComboBox.SelectedIndex = btdConfiguration.distFlashPerWarning;
-                FlashWarningDelayPeriodComboBox.Value = (decimal)(btdConfiguration.warningDelayPeriod / 60);
+                FlashWarningDelayPeriodComboBox.Value = btdConfiguration.warningDelayPeriod / 60;
                 //
                 // scf
                 SCFCurrentSCFValueLabel.Text = btdConfiguration.siteCorrection.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
@@ -427,7 +427,7 @@ namespace VelvoBex
             siteCorrectionA = int.Parse(SCFActualDistanceTextBox.Text, System.Globalization.CultureInfo.InvariantCulture);
             siteCorrectionR = int.Parse(SCRReportedDistanceTextBox.Text, System.Globalization.CultureInfo.InvariantCulture);
             //
-            float scn = (float)siteCorrectionA / (float)siteCorrectionR;
+            float scn = (float)siteCorrectionA / siteCorrectionR;
             scn = (float)Math.Pow(scn, 3);           // cubing the correction
             scn = btdConfiguration.siteCorrection* scn;       // final scf calculation
             //

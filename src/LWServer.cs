@@ -264,7 +264,6 @@ namespace VelvoBex
                     {
                         NetworkStream networkStream = this.clientSocket.GetStream();
                         networkStream.ReadTimeout = 300000;
-                        int dataLength = this.clientSocket.ReceiveBufferSize;
                         if (networkStream.DataAvailable)
                         {
                             int received = networkStream.Read(bytesReceived, 0, bytesReceived.Length);

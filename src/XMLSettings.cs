@@ -24,9 +24,9 @@ namespace VelvoBex
 				// every later value into the wrong field. Extra children past the fourteenth are
 				// ignored, and a file with fewer leaves the remaining fields as they were, so
 				// SetDefault should run first.
-				foreach (object obj in xmlDocument.DocumentElement.ChildNodes)
+				foreach (System.Xml.XmlNode node in xmlDocument.DocumentElement.ChildNodes)
 				{
-					string innerText = ((System.Xml.XmlNode)obj).InnerText;
+					string innerText = node.InnerText;
 					switch (num)
 					{
 					case 0:
